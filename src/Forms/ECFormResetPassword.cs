@@ -9,8 +9,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Administration.helper;
-using Administration.helper.Json;
-using Administration.helper.Struct;
+using static Administration.helper.Json;
+using static Administration.helper.Struct;
 using Newtonsoft.Json;
 
 namespace Administration.Forms
