@@ -20,12 +20,12 @@ namespace Administration
             this.cmbLanguage = new System.Windows.Forms.ComboBox();
             this.picAd = new System.Windows.Forms.PictureBox();
             this.lblPhone = new System.Windows.Forms.Label();
-            this.txtPhone = new System.Windows.Forms.TextBox();
+            this.txtLoginPhone = new System.Windows.Forms.TextBox();
             this.lblPassword = new System.Windows.Forms.Label();
-            this.txtPassword = new System.Windows.Forms.TextBox();
+            this.txtLoginPassword = new System.Windows.Forms.TextBox();
             this.btnLogin = new System.Windows.Forms.Button();
-            this.btnRegister = new System.Windows.Forms.Button();
-            this.btnResetPassword = new System.Windows.Forms.Button();
+            this.btnOpenRegister = new System.Windows.Forms.Button();
+            this.btnOpenResetPassword = new System.Windows.Forms.Button();
             this.btnFeedback = new System.Windows.Forms.Button();
             this.btnFeedbackHistory = new System.Windows.Forms.Button();
             this.btnUpgrade = new System.Windows.Forms.Button();
@@ -68,12 +68,12 @@ namespace Administration
             this.lblPhone.TabIndex = 2;
             this.lblPhone.Text = "手机号";
             // 
-            // txtPhone
+            // txtLoginPhone
             // 
-            this.txtPhone.Location = new System.Drawing.Point(80, 97);
-            this.txtPhone.Name = "txtPhone";
-            this.txtPhone.Size = new System.Drawing.Size(160, 21);
-            this.txtPhone.TabIndex = 3;
+            this.txtLoginPhone.Location = new System.Drawing.Point(80, 97);
+            this.txtLoginPhone.Name = "txtLoginPhone";
+            this.txtLoginPhone.Size = new System.Drawing.Size(160, 21);
+            this.txtLoginPhone.TabIndex = 3;
             // 
             // lblPassword
             // 
@@ -83,13 +83,13 @@ namespace Administration
             this.lblPassword.TabIndex = 4;
             this.lblPassword.Text = "密码";
             // 
-            // txtPassword
+            // txtLoginPassword
             // 
-            this.txtPassword.Location = new System.Drawing.Point(80, 127);
-            this.txtPassword.Name = "txtPassword";
-            this.txtPassword.Size = new System.Drawing.Size(160, 21);
-            this.txtPassword.TabIndex = 5;
-            this.txtPassword.PasswordChar = '*';
+            this.txtLoginPassword.Location = new System.Drawing.Point(80, 127);
+            this.txtLoginPassword.Name = "txtLoginPassword";
+            this.txtLoginPassword.Size = new System.Drawing.Size(160, 21);
+            this.txtLoginPassword.TabIndex = 5;
+            this.txtLoginPassword.PasswordChar = '*';
             // 
             // btnLogin
             // 
@@ -100,23 +100,23 @@ namespace Administration
             this.btnLogin.Text = "登录";
             this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
             // 
-            // btnRegister
+            // btnOpenRegister
             // 
-            this.btnRegister.Location = new System.Drawing.Point(340, 96);
-            this.btnRegister.Name = "btnRegister";
-            this.btnRegister.Size = new System.Drawing.Size(100, 25);
-            this.btnRegister.TabIndex = 7;
-            this.btnRegister.Text = "注册";
-            this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
+            this.btnOpenRegister.Location = new System.Drawing.Point(340, 96);
+            this.btnOpenRegister.Name = "btnOpenRegister";
+            this.btnOpenRegister.Size = new System.Drawing.Size(100, 25);
+            this.btnOpenRegister.TabIndex = 7;
+            this.btnOpenRegister.Text = "注册";
+            this.btnOpenRegister.Click += new System.EventHandler(this.btnOpenRegister_Click);
             // 
-            // btnResetPassword
+            // btnOpenResetPassword
             // 
-            this.btnResetPassword.Location = new System.Drawing.Point(340, 125);
-            this.btnResetPassword.Name = "btnResetPassword";
-            this.btnResetPassword.Size = new System.Drawing.Size(100, 25);
-            this.btnResetPassword.TabIndex = 8;
-            this.btnResetPassword.Text = "忘记密码";
-            this.btnResetPassword.Click += new System.EventHandler(this.btnResetPassword_Click);
+            this.btnOpenResetPassword.Location = new System.Drawing.Point(340, 125);
+            this.btnOpenResetPassword.Name = "btnOpenResetPassword";
+            this.btnOpenResetPassword.Size = new System.Drawing.Size(100, 25);
+            this.btnOpenResetPassword.TabIndex = 8;
+            this.btnOpenResetPassword.Text = "忘记密码";
+            this.btnOpenResetPassword.Click += new System.EventHandler(this.btnOpenResetPassword_Click);
             // 
             // btnFeedback
             // 
@@ -246,12 +246,12 @@ namespace Administration
             this.Controls.Add(this.cmbLanguage);
             this.Controls.Add(this.picAd);
             this.Controls.Add(this.lblPhone);
-            this.Controls.Add(this.txtPhone);
+            this.Controls.Add(this.txtLoginPhone);
             this.Controls.Add(this.lblPassword);
-            this.Controls.Add(this.txtPassword);
+            this.Controls.Add(this.txtLoginPassword);
             this.Controls.Add(this.btnLogin);
-            this.Controls.Add(this.btnRegister);
-            this.Controls.Add(this.btnResetPassword);
+            this.Controls.Add(this.btnOpenRegister);
+            this.Controls.Add(this.btnOpenResetPassword);
             this.Controls.Add(this.btnFeedback);
             this.Controls.Add(this.btnFeedbackHistory);
             this.Controls.Add(this.btnUpgrade);
@@ -279,12 +279,12 @@ namespace Administration
         private System.Windows.Forms.ComboBox cmbLanguage;
         private System.Windows.Forms.PictureBox picAd;
         private System.Windows.Forms.Label lblPhone;
-        private System.Windows.Forms.TextBox txtPhone;
+        private System.Windows.Forms.TextBox txtLoginPhone;
         private System.Windows.Forms.Label lblPassword;
-        private System.Windows.Forms.TextBox txtPassword;
+        private System.Windows.Forms.TextBox txtLoginPassword;
         private System.Windows.Forms.Button btnLogin;
-        private System.Windows.Forms.Button btnRegister;
-        private System.Windows.Forms.Button btnResetPassword;
+        private System.Windows.Forms.Button btnOpenRegister;
+        private System.Windows.Forms.Button btnOpenResetPassword;
         private System.Windows.Forms.Button btnFeedback;
         private System.Windows.Forms.Button btnFeedbackHistory;
         private System.Windows.Forms.Button btnUpgrade;

@@ -86,12 +86,12 @@ namespace Administration
         #region 账号
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            if (!Public.IsPhoneNumber(txtPhone.Text))
+            if (!Public.IsPhoneNumber(txtLoginPhone.Text))
             {
                 Public.Tipsshow(language.ErrorPhoneNumber);
                 return;
             }
-            if (txtPassword.Text.Length < 1)
+            if (txtLoginPassword.Text.Length < 1)
             {
                 Public.Tipsshow(language.ErrorPassword);
                 return;
@@ -103,8 +103,8 @@ namespace Administration
                 requestType = "User",
                 fun = "login",
                 appId = "YOUR_APP_ID",
-                password = txtPassword.Text,
-                phone = txtPhone.Text,
+                password = txtLoginPassword.Text,
+                phone = txtLoginPhone.Text,
                 accountType = "1"
             };
             try
@@ -124,7 +124,7 @@ namespace Administration
             }
         }
 
-        private void btnRegister_Click(object sender, EventArgs e)
+        private void btnOpenRegister_Click(object sender, EventArgs e)
         {
             try
             {
@@ -136,7 +136,7 @@ namespace Administration
             }
         }
 
-        private void btnResetPassword_Click(object sender, EventArgs e)
+        private void btnOpenResetPassword_Click(object sender, EventArgs e)
         {
             ShowChild(new ECFormResetPassword());
         }

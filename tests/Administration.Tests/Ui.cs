@@ -8,6 +8,9 @@ using Administration;
 using Backend;
 using Timer = System.Windows.Forms.Timer;
 
+// The tests share the program's static state, one backend stand-in and one display.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Administration.Tests
 {
     /// <summary>
