@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Administration;
+using Administration.helper;
+using Administration.Properties;
 using Backend;
 using Timer = System.Windows.Forms.Timer;
 
@@ -19,7 +21,7 @@ namespace Administration.Tests
     /// </summary>
     public static class Ui
     {
-        public static readonly Server Backend = new Server(18090);
+        public static readonly Server Backend = new Server(18091);
         static readonly FieldInfo MessageText = typeof(MessageBox).GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
             .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -28,6 +30,10 @@ namespace Administration.Tests
 
         static Ui()
         {
+            // Port 18091, so that a stand-in started for the program on 18090 may run beside.
+            foreach (string name in new[] { "urlPrinterModel", "urlDriverLink", "urlUpdate", "urlOnlineShop", "urlCustomerService" })
+                Settings.Default[name] = Settings.Default[name].ToString().Replace(":18090/", ":18091/");
+            Public.urlRegister = Public.urlRegister.Replace(":18090/", ":18091/");
             Backend.Start();
         }
 

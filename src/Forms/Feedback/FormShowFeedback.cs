@@ -98,6 +98,7 @@ namespace Administration.Forms.Feedback
             if (cbxAbnormalProblem.Checked)
             {
                 cbxFunctionalSuggestions.Checked = false;
+                submitFeedback.feedbackType = "1";
             }
         }
 
@@ -106,6 +107,7 @@ namespace Administration.Forms.Feedback
             if (cbxFunctionalSuggestions.Checked)
             {
                 cbxAbnormalProblem.Checked = false;
+                submitFeedback.feedbackType = "2";
             }
         }
 
@@ -219,10 +221,11 @@ namespace Administration.Forms.Feedback
             try
             {
                 string url = Public.urlRegister;
+                submitFeedback.feedbackImg = new Array[3];
                 try
                 {
                     // Each slot has its own try. An empty box has a null Image, so the conversion
-                    // throws, and that slot keeps its old value while the others still convert.
+                    // throws, and that slot stays empty while the others still convert.
                     submitFeedback.feedbackImg[0] = ImageToBytes(pictureBox1.Image);
                 }
                 catch
@@ -267,15 +270,21 @@ namespace Administration.Forms.Feedback
                 // The signature is set before the fields are copied, so the posted signature
                 // carries the hash and not the empty initial value.
                 submitFeedback.signature = Public.SHA(Public.GetSignContent(dictionary));
-                NameValueCollection parameters = new NameValueCollection();
+                bytesArray = new ArrayList();
                 foreach (var property in submitFeedback.GetType().GetFields())
                 {
-                    parameters.Add(property.Name, property.GetValue(submitFeedback).ToString());
+                    if (property.Name != "feedbackImg")
+                        AddFormField(property.Name, property.GetValue(submitFeedback).ToString());
                 }
 
-                WebClient rest = new WebClient();
-                byte[] responseByte = rest.UploadValues(url, "POST", parameters);
-                string result = Encoding.UTF8.GetString(responseByte);
+                for (int i = 0; i < submitFeedback.feedbackImg.Length; i++)
+                {
+                    if (submitFeedback.feedbackImg[i] != null)
+                        AddFileField("feedbackImg", "feedbackImg" + i, (byte[])submitFeedback.feedbackImg[i]);
+                }
+
+                string result;
+                Upload(url, out result);
 
                 var returnCode = JsonConvert.DeserializeObject<Administration.helper.Json.RegistrationReturn>(result);
                 // Success is compared as the string "True", not parsed as a boolean.
@@ -347,6 +356,20 @@ namespace Administration.Forms.Feedback
             }
 
             return requestStreamBytes; //返回输出字节
+        }
+
+        //添加文本字段
+        private void AddFormField(string name, string value)
+        {
+            bytesArray.Add(encoding.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"\r\n\r\n" + value + "\r\n"));
+        }
+
+        //添加文件字段
+        private void AddFileField(string name, string fileName, byte[] data)
+        {
+            bytesArray.Add(encoding.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"; filename=\"" + fileName + "\"\r\nContent-Type: application/octet-stream\r\n\r\n"));
+            bytesArray.Add(data);
+            bytesArray.Add(encoding.GetBytes("\r\n"));
         }
 
         private void FeedbackInformation_TextChanged(object sender, EventArgs e)

@@ -90,6 +90,16 @@ namespace Administration.Forms.Feedback
                 var returnCode = JsonConvert.DeserializeObject<Administration.helper.Json.GetFeedbackRecord>(result);
                 if (returnCode.Success == "True")
                 {
+                    flowLayoutPanel.Controls.Clear();
+                    foreach (var record in returnCode.data)
+                    {
+                        Panel row = new Panel { Size = new Size(356, 70), Margin = new Padding(0) };
+                        flowLayoutPanel.Controls.Add(row);
+                        GenerateLabel(row, new Point(14, 8), record.feedbackType == 2 ? "功能建议" : "异常问题");
+                        GenerateLabel(row, new Point(180, 8), DateTimeOffset.FromUnixTimeSeconds(long.Parse(record.feedbackTime)).LocalDateTime.ToString("yyyy-MM-dd HH:mm"));
+                        GenerateLabel(row, new Point(14, 28), record.feedbackContent);
+                        GenerateLabel(row, new Point(14, 48), string.IsNullOrEmpty(record.replayContent) ? record.status : record.replayContent);
+                    }
                 }
             }
             catch
@@ -105,6 +115,7 @@ namespace Administration.Forms.Feedback
             label.Parent = Parent;
             label.Location = po;
             label.Text = text;
+            label.AutoSize = true;
         }
     }
 }
