@@ -14,7 +14,15 @@ namespace Administration.helper
             try
             {
                 pro = new Process();
-                pro.StartInfo.FileName = link;
+                // Mono's shell execute does not reach the desktop's opener, so on Linux the
+                // address is handed to xdg-open itself.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    pro.StartInfo.FileName = "xdg-open";
+                    pro.StartInfo.Arguments = link;
+                }
+                else
+                    pro.StartInfo.FileName = link;
                 pro.Start();
             }
             catch (Exception) { }

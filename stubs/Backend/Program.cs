@@ -134,7 +134,7 @@ namespace Backend
                 if (!Drivers.ContainsKey(model))
                     return null;
                 contentType = "application/zip";
-                return Package(model + "\n" + Drivers[model] + "\n");
+                return Package("driver.txt", model + "\n" + Drivers[model] + "\n");
             }
             if (path == "/update")
             {
@@ -144,7 +144,7 @@ namespace Backend
             if (path == "/update/package.zip")
             {
                 contentType = "application/zip";
-                return Package(null);
+                return Package("Upgrade.config", "<upgrade version=\"" + OfferedVersion + "\" />\n");
             }
             if (path == "/ad/banner.png")
             {
@@ -284,10 +284,10 @@ namespace Backend
         }
 
         /// <summary>
-        /// A password zip holding the installer stand-in, with the driver's model and version
-        /// beside it when there is one.
+        /// A password zip holding the installer stand-in and one text file beside it: the
+        /// driver's model and version, or the upgrade's version.
         /// </summary>
-        static byte[] Package(string driverInfo)
+        static byte[] Package(string name, string text)
         {
             using (var ms = new MemoryStream())
             {
@@ -296,8 +296,7 @@ namespace Backend
                     zip.Password = ZipPassword;
                     string setup = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Setup.exe");
                     AddEntry(zip, "Setup.exe", File.ReadAllBytes(setup));
-                    if (driverInfo != null)
-                        AddEntry(zip, "driver.txt", Encoding.UTF8.GetBytes(driverInfo));
+                    AddEntry(zip, name, Encoding.UTF8.GetBytes(text));
                 }
                 return ms.ToArray();
             }
