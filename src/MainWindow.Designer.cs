@@ -64,30 +64,30 @@ namespace Administration
             // 
             this.lblPhone.Location = new System.Drawing.Point(12, 100);
             this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new System.Drawing.Size(64, 20);
+            this.lblPhone.Size = new System.Drawing.Size(86, 20);
             this.lblPhone.TabIndex = 2;
             this.lblPhone.Text = "手机号";
             // 
             // txtLoginPhone
             // 
-            this.txtLoginPhone.Location = new System.Drawing.Point(80, 97);
+            this.txtLoginPhone.Location = new System.Drawing.Point(100, 97);
             this.txtLoginPhone.Name = "txtLoginPhone";
-            this.txtLoginPhone.Size = new System.Drawing.Size(160, 21);
+            this.txtLoginPhone.Size = new System.Drawing.Size(142, 21);
             this.txtLoginPhone.TabIndex = 3;
             // 
             // lblPassword
             // 
             this.lblPassword.Location = new System.Drawing.Point(12, 130);
             this.lblPassword.Name = "lblPassword";
-            this.lblPassword.Size = new System.Drawing.Size(64, 20);
+            this.lblPassword.Size = new System.Drawing.Size(86, 20);
             this.lblPassword.TabIndex = 4;
             this.lblPassword.Text = "密码";
             // 
             // txtLoginPassword
             // 
-            this.txtLoginPassword.Location = new System.Drawing.Point(80, 127);
+            this.txtLoginPassword.Location = new System.Drawing.Point(100, 127);
             this.txtLoginPassword.Name = "txtLoginPassword";
-            this.txtLoginPassword.Size = new System.Drawing.Size(160, 21);
+            this.txtLoginPassword.Size = new System.Drawing.Size(142, 21);
             this.txtLoginPassword.TabIndex = 5;
             this.txtLoginPassword.PasswordChar = '*';
             // 
