@@ -269,7 +269,7 @@ namespace Administration
             this.Icon = global::System.Drawing.Icon.FromHandle(global::Administration.Properties.Resources.homelogoicon.GetHicon());
             this.Name = "MainWindow";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "汉印管家";
+            this.Text = "Administration";
             this.Load += new System.EventHandler(this.MainWindow_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
