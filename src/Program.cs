@@ -19,7 +19,9 @@ namespace Administration
             System.Windows.Forms.Application.EnableVisualStyles();
             System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
             //判断是否已经打开了别一个本进程.
-            if (System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 1)
+            //以管理员身份重新启动的进程已由启动它的进程检查过，不再检查（启动它的进程可能尚未退出）
+            if (System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 1
+                && Array.IndexOf(Environment.GetCommandLineArgs(), "runas") < 0)
             {
                 System.Windows.Forms.MessageBox.Show("已有另一个汉印管家在运行！", "提示信息");
             }
@@ -48,6 +50,7 @@ namespace Administration
                     info.WorkingDirectory = Environment.CurrentDirectory;
                     info.FileName = Application.ExecutablePath;
                     info.Verb = "runas";
+                    info.Arguments = "runas";
 
                     try
                     {

@@ -87,10 +87,15 @@ namespace Administration.helper
         public int PortOpen(string portSetting)
         {
             // The setting is sent as ASCII, so non-ASCII characters become '?'. The port is opened
-            // only if creation succeeded, and the result is the creator's code or the open code.
-            // Each instance holds one handle, so use one instance per port.
-            if ((Result = hprt_io_port_creator(ref port, System.Text.Encoding.ASCII.GetBytes(portSetting))) == E_SUCCESS)
-                Result = hprt_io_open(port);
+            // only if creation succeeded, and the result is the creator's code or the open code;
+            // a port that fails to open is destroyed again. Each instance holds one handle, so use
+            // one instance per port.
+            if ((Result = hprt_io_port_creator(ref port, System.Text.Encoding.ASCII.GetBytes(portSetting))) == E_SUCCESS
+                && (Result = hprt_io_open(port)) != E_SUCCESS)
+            {
+                hprt_io_port_destroy(port);
+                port = IntPtr.Zero;
+            }
             return Result;
         }
 

@@ -126,7 +126,7 @@ namespace Administration.helper
             try
             {
 
-                FileStream fs = new FileStream(tempfile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                using FileStream fs = new FileStream(tempfile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 //向服务器发出HTTP请求
                 HttpWebRequest httpWebRequest = WebRequest.Create(url) as HttpWebRequest;
                 //获得响应的的信息
@@ -181,11 +181,11 @@ namespace Administration.helper
             Byte[] image = new Byte[filelength]; //建立一个字节数组  
 
             fs.Read(image, 0, filelength); //按字节流读取  
+            fs.Close();
 
-            System.Drawing.Image result = System.Drawing.Image.FromStream(fs);
+            System.Drawing.Image result = System.Drawing.Image.FromStream(new MemoryStream(image));
             Bitmap bit2 = new Bitmap(result); //新建位图图片类  
             result.Dispose();
-            fs.Close();
             return bit2;
 
         }

@@ -34,12 +34,12 @@ namespace Administration.helper
             myRequest.Method = "GET";//以GET方式发送请求
             myRequest.ContentType = "text/html;charset=UTF-8";
 
-            WebResponse myResponse = myRequest.GetResponse(); //返回响应流对象
+            using WebResponse myResponse = myRequest.GetResponse(); //返回响应流对象
 
             Stream inputStream = myResponse.GetResponseStream(); //创建流对象
 
 
-            StreamReader streamReader = new StreamReader(inputStream, System.Text.Encoding.Default); //流读取对象
+            using StreamReader streamReader = new StreamReader(inputStream, System.Text.Encoding.UTF8); //流读取对象
 
             string retString = streamReader.ReadToEnd(); //读取数据
 

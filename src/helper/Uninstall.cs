@@ -41,46 +41,50 @@ namespace Administration.helper
             string guid = "";
             string uninstallString = string.Empty;
 
-            const string REGISTRY_KEY32 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
-            // Wow6432Node is tried first; the native key is searched only when it is absent. Once
-            // Wow6432Node exists, native entries are never searched.
-            const string REGISTRY_KEY64 = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
+            const string REGISTRY_KEY64 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
+            // The native key is searched first, then the 32-bit programs' Wow6432Node key. Both
+            // are opened read-only and closed again.
+            const string REGISTRY_KEY32 = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall";
             RegistryKey hk = Registry.LocalMachine;
-            // The key is opened for writing, which needs write access to HKLM; without it
-            // OpenSubKey throws.
-            RegistryKey hksub = hk.OpenSubKey(REGISTRY_KEY64, true);
-            if (hksub == null)
-                hksub = hk.OpenSubKey(REGISTRY_KEY32, true);
-            // Returns an empty string when neither key exists or nothing matches.
-            if (hksub == null)
-                return uninstallString;
-            //获取所有子健名
-            foreach (string keyName in hksub.GetSubKeyNames())
+            foreach (string key in new[] { REGISTRY_KEY64, REGISTRY_KEY32 })
             {
-                RegistryKey subkey = hksub.OpenSubKey(keyName);
-                try
+                using (RegistryKey hksub = hk.OpenSubKey(key))
                 {
-                    // Entries lacking DisplayName or UninstallString throw on ToString and are
-                    // skipped by the catch.
-                    string displayNmae1 =subkey.GetValue("DisplayName").ToString();
-                    guid += displayNmae1;
-                    // Case-sensitive substring match; the first matching subkey wins.
-                    if (displayNmae1.Contains(displayName))
+                    if (hksub == null)
+                        continue;
+                    //获取所有子健名
+                    foreach (string keyName in hksub.GetSubKeyNames())
                     {
-                        //获取该子键对应的应用卸载命令
-                        String uninstall = subkey.GetValue("UninstallString").ToString();
-                        String[] s1 = uninstall.Split('{', '}');
-                        // Keeps the text before the first '{'; for example, "MsiExec.exe /X{…}"
-                        // gives "MsiExec.exe /X". A command without braces is returned whole.
-                        uninstallString = s1[0];
-                        return uninstallString;
+                        using (RegistryKey subkey = hksub.OpenSubKey(keyName))
+                        {
+                            try
+                            {
+                                // Entries lacking DisplayName or UninstallString throw on
+                                // ToString and are skipped by the catch.
+                                string displayNmae1 =subkey.GetValue("DisplayName").ToString();
+                                guid += displayNmae1;
+                                // Case-sensitive substring match; the first matching subkey wins.
+                                if (displayNmae1.Contains(displayName))
+                                {
+                                    //获取该子键对应的应用卸载命令
+                                    String uninstall = subkey.GetValue("UninstallString").ToString();
+                                    String[] s1 = uninstall.Split('{', '}');
+                                    // Gives the product code in its braces; for example,
+                                    // "MsiExec.exe /X{…}" gives "{…}". A command without braces
+                                    // is returned whole.
+                                    uninstallString = s1.Length > 1 ? "{" + s1[1] + "}" : s1[0];
+                                    return uninstallString;
+                                }
+                            }
+                            catch
+                            {
+                                continue;
+                            }
+                        }
                     }
                 }
-                catch
-                {
-                    continue;
-                }
             }
+            // Returns an empty string when neither key exists or nothing matches.
             return uninstallString;
 
         }
@@ -91,9 +95,13 @@ namespace Administration.helper
         /// <param name="productCode"></param>
         public static void UninstallByProductCode(string productCode)
         {
-            // The whole string is used as the file name to start; Process.Start throws if it
-            // cannot be started.
-            Process.Start(productCode);
+            // A product code in braces is removed by Windows Installer; any other string is the
+            // uninstall command, started as the file name. Process.Start throws if it cannot be
+            // started.
+            if (productCode.StartsWith("{"))
+                Process.Start("msiexec.exe", "/x " + productCode);
+            else
+                Process.Start(productCode);
         }
 
     }

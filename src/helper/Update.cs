@@ -46,7 +46,7 @@ namespace Administration.helper
         {
 
             //创建文件流：以指定的路径打开一个文件  
-            FileStream fileMode = File.Open(path, System.IO.FileMode.Open);
+            FileStream fileMode = File.Open(path, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             List<string> list = new List<string>();
             //创建流读取器  
             using (StreamReader reader = new StreamReader(fileMode))
@@ -57,7 +57,7 @@ namespace Administration.helper
                 }
             }
             fileMode.Close();
-            return list[0];
+            return list.Count > 0 ? list[0] : null;
         }
 
         /// <summary>

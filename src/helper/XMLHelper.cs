@@ -40,12 +40,10 @@ namespace Administration.helper
 
             for (int i = 0; i < nodelist.Count; i++)
             {
-                // ChildNodes includes comments and text, and casting those to XmlElement throws
-                // InvalidCastException. Only the tag name is kept: <X/> adds "X", and the content
-                // is ignored.
-                XmlElement xe = (XmlElement)nodelist[i];
-                
-                Global.PrinterList.Add(xe.Name);
+                // ChildNodes includes comments and text, which are skipped. Only the tag name is
+                // kept: <X/> adds "X", and the content is ignored.
+                if (nodelist[i] is XmlElement xe)
+                    Global.PrinterList.Add(xe.Name);
             }
         }
     }

@@ -1,8 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Administration.helper;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Administration.Tests
@@ -25,6 +28,23 @@ namespace Administration.Tests
         [Fact]
         public void InstallDetectAndUninstallADriver()
         {
+            // Beside the native entries that the installer stand-in writes, a 32-bit Windows
+            // Installer driver: its queue, its Wow6432Node entry, and an msiexec that records its call.
+            const string MsiEntry = @"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{4A1E6C3B-2F0D-4E7A-9B1C-5D8E2F3A6B70}";
+            string folder = Path.Combine(Path.GetTempPath(), "msiexec");
+            string called = Path.Combine(folder, "called.txt");
+            Directory.CreateDirectory(folder);
+            File.Delete(called);
+            File.WriteAllText(Path.Combine(folder, "msiexec.exe"), "#!/bin/sh\necho \"$@\" >> " + called + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "msiexec.exe")).WaitForExit();
+            Process.Start("lpadmin", "-p LPQ80 -E -v socket://localhost:9100 -D V3.0.2").WaitForExit();
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(MsiEntry))
+            {
+                key.SetValue("DisplayName", "LPQ80 Printer Driver");
+                key.SetValue("UninstallString", "MsiExec.exe /X{4A1E6C3B-2F0D-4E7A-9B1C-5D8E2F3A6B70}");
+            }
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
             Ui.Run(window =>
             {
                 Install(window, "N41");
@@ -38,7 +58,15 @@ namespace Administration.Tests
                 Assert.Equal(language.Unloaded, Ui.Find<Label>(window, "lblStatus").Text);
                 Assert.DoesNotContain(Detect(window), p => p.StartsWith("N41 "));
                 Assert.True(Ui.WaitFor(() => Uninstall.GetProductCode("N41") == ""));
+
+                Ui.Find<ListBox>(window, "lstPrinters").SelectedIndex = Detect(window).ToList().FindIndex(p => p.StartsWith("LPQ80 "));
+                Ui.Click(window, "btnUninstall");
+                Assert.Equal(language.Unloaded, Ui.Find<Label>(window, "lblStatus").Text);
+                Assert.True(Ui.WaitFor(() => File.Exists(called)));
             });
+            Environment.SetEnvironmentVariable("PATH", path);
+            Registry.LocalMachine.DeleteSubKeyTree(MsiEntry);
+            Assert.Equal("/x {4A1E6C3B-2F0D-4E7A-9B1C-5D8E2F3A6B70}", File.ReadAllText(called).Trim());
         }
 
         [Fact]
