@@ -27,6 +27,8 @@ namespace Administration.Forms
         private VerificationCode verificationCode;
         private GetRegion getRegion;
         private GetIndustry industry;
+        // The industries as the server gave them, in the order of cmbIndustry's items.
+        private List<Json.Data1> trades;
 
         private Panel CloseWindow;
         private Button btnGetVerificationCode;
@@ -130,7 +132,7 @@ namespace Administration.Forms
         private void GetIndustry()
         {
             var url = Public.urlRegister;
-            var client = new WebClient();
+            using var client = new WebClient();
             industry.signature = SHA("fhgjkfdhgkdfgh");
             // The timestamp has to be set before the map is built, or it is left out of the
             // signature.
@@ -153,6 +155,7 @@ namespace Administration.Forms
             var result = client.UploadValues(url, "POST", parameters);
             var modelResult = Encoding.UTF8.GetString(result);
             var loginTypeTwo = JsonConvert.DeserializeObject<Json.GetProvince>(modelResult);
+            trades = loginTypeTwo.data;
             if (loginTypeTwo.Success.ToLower() == "true")
                 for (var i = 0; i < loginTypeTwo.data.Count; i++)
                     cmbIndustry.Items.AddRange(new object[] { loginTypeTwo.data[i].name });
@@ -205,7 +208,7 @@ namespace Administration.Forms
                         #region 注册
 
                         var url = Public.urlRegister;
-                        var client = new WebClient();
+                        using var client = new WebClient();
                         register.timestamp = GettimeStamp(DateTime.Now);
                         IDictionary<string, string> sortedMap = new SortedDictionary<string, string>();
                         foreach (var info in register.GetType().GetFields())
@@ -271,11 +274,12 @@ namespace Administration.Forms
                     try
                     {
                         // The countdown starts before the request, so it runs even when sending
-                        // fails. Any exception from the request is swallowed.
-                        var t = new Thread(timer);
+                        // fails; a failed request shows GetVerificationCodeFail. The countdown
+                        // thread does not keep the program running once the windows close.
+                        var t = new Thread(timer) { IsBackground = true };
                         t.Start(60);
                         var url = Public.urlRegister;
-                        var client = new WebClient();
+                        using var client = new WebClient();
                         verificationCode.timestamp = GettimeStamp(DateTime.Now);
                         IDictionary<string, string> sortedMap = new SortedDictionary<string, string>();
                         foreach (var info in verificationCode.GetType().GetFields())
@@ -296,6 +300,7 @@ namespace Administration.Forms
                     }
                     catch
                     {
+                        Tipsshow(language.GetVerificationCodeFail);
                     }
             }
             else Tipsshow("请输入正确的手机号！");
@@ -353,10 +358,9 @@ namespace Administration.Forms
 
         private void cmbIndustry_TextChanged(object sender, EventArgs e)
         {
-            // The trade id comes from the item's position, not from the server's id. With no
-            // selection, -1 + 1 gives "0". With an empty list, 0 equals Items.Count, so the
-            // custom-industry branch runs.
-            register.trade = (cmbIndustry.SelectedIndex + 1).ToString();
+            // The trade id is the server's id of the chosen item. With no selection it is "0".
+            // With an empty list, 0 equals Items.Count, so the custom-industry branch runs.
+            register.trade = cmbIndustry.SelectedIndex < 0 ? "0" : trades[cmbIndustry.SelectedIndex].id.ToString();
             if (cmbIndustry.SelectedIndex + 1 == cmbIndustry.Items.Count)
             {
                 //选中最后一项

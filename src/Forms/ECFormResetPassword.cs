@@ -129,8 +129,8 @@ namespace Administration.Forms
                             else
                             {
                                 // Each public field must be non-null here. ToString on a null
-                                // value throws, and the outer catch then ends the click with no
-                                // message.
+                                // value throws, and the outer catch then shows
+                                // ModificationFailed.
                                 dic.Add(item.Name, item.GetValue(resetPassword).ToString());
                             }
 
@@ -144,7 +144,7 @@ namespace Administration.Forms
                         {
                             postValues.Add(item1.Name, item1.GetValue(resetPassword).ToString());
                         }
-                        WebClient webClient = new WebClient();
+                        using WebClient webClient = new WebClient();
                         byte[] responseArray = webClient.UploadValues(url, "POST", postValues);
                         string returnStr = Encoding.UTF8.GetString(responseArray);
                         RegistrationReturn registrationReturns = JsonConvert.DeserializeObject<RegistrationReturn>(returnStr);
@@ -166,7 +166,10 @@ namespace Administration.Forms
                     Public.Tipsshow(language.ErrorPassword);
                 }
             }
-            catch { }
+            catch
+            {
+                Public.Tipsshow(language.ModificationFailed);
+            }
 
         }
 
@@ -181,8 +184,10 @@ namespace Administration.Forms
                     try
                     {
                         // The cooldown starts before the request is sent, so it runs its full
-                        // length even when sending fails.
-                        Thread thread = new Thread(new ParameterizedThreadStart(timer));//设置60秒冷却时间
+                        // length even when sending fails; a failed request shows
+                        // GetVerificationCodeFail. The cooldown thread does not keep the program
+                        // running once the windows close.
+                        Thread thread = new Thread(new ParameterizedThreadStart(timer)) { IsBackground = true };//设置60秒冷却时间
                         thread.Start(60);
                         string url = Administration.helper.Public.urlRegister;//注册url
                         verificationCode.timestamp = Public.GettimeStamp(DateTime.Now);//获取时间戳
@@ -206,7 +211,7 @@ namespace Administration.Forms
                         {
                             postValues.Add(item1.Name, item1.GetValue(verificationCode).ToString());
                         }
-                        WebClient webClient = new WebClient();
+                        using WebClient webClient = new WebClient();
                         byte[] responseArray = webClient.UploadValues(url, "POST", postValues);
                         string returnStr = Encoding.UTF8.GetString(responseArray);
                         RegistrationReturn ver = JsonConvert.DeserializeObject<RegistrationReturn>(returnStr);
@@ -220,7 +225,10 @@ namespace Administration.Forms
 
 
                     }
-                    catch { }
+                    catch
+                    {
+                        Public.Tipsshow(language.GetVerificationCodeFail);
+                    }
 
                 }
             }

@@ -21,6 +21,8 @@ namespace Administration.Forms
         private Struct.VerificationCode verificationCode;
         private Struct.GetRegion getRegion;
         private Struct.GetIndustry industry;
+        //服务器给出的省、市和行业，与下拉框的选项一一对应
+        private List<Json.Data1> provinces, cities, trades;
         #endregion
         #region 控件
         private IContainer components = null;
@@ -113,7 +115,7 @@ namespace Administration.Forms
         private void GetProvinceName()
         {
             string url = Public.urlRegister;
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             getRegion.signature = Public.SHA("YOUR_SIGN_KEY");
             getRegion.timestamp = Public.GettimeStamp(DateTime.Now);
             NameValueCollection nameValue = new NameValueCollection();
@@ -126,6 +128,7 @@ namespace Administration.Forms
             Json.GetProvince returnJson = JsonConvert.DeserializeObject<Json.GetProvince>(returnValue);
             if (returnJson.Success == "True")
             {
+                provinces = returnJson.data;
                 for (int i = 0; i < returnJson.data.Count; i++)
                 {
                     cmbAddressProvince.Items.AddRange(new Object[] { returnJson.data[i].name });
@@ -138,7 +141,7 @@ namespace Administration.Forms
         private void GetIndustry()
         {
             string url = Public.urlRegister;
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             industry.signature = Public.SHA("YOUR_SIGN_KEY");
             industry.timestamp = Public.GettimeStamp(DateTime.Now);
             NameValueCollection nameValue = new NameValueCollection();
@@ -151,6 +154,7 @@ namespace Administration.Forms
             Json.GetProvince returnJson = JsonConvert.DeserializeObject<Json.GetProvince>(returnValue);
             if (returnJson.Success.ToLower() == "true")
             {
+                trades = returnJson.data;
                 for (int i = 0; i < returnJson.data.Count; i++)
                 {
                     cmbIndustry.Items.AddRange(new Object[] { returnJson.data[i].name });
@@ -181,7 +185,7 @@ namespace Administration.Forms
 
         private void txtPassword_Click(object sender, EventArgs e)
         {
-            if (!Public.isNumberic(txtPassword.Text))
+            if (txtPassword.Text == "请输入密码")
             {
                 txtPassword.Text = "";
             }
@@ -199,7 +203,9 @@ namespace Administration.Forms
                 Public.Tipsshow(language.ErrorPhoneNumber);
                 return;
             }
-            if (register.code != txtVerificationCode.Text)
+            //验证码由服务器核对
+            register.code = txtVerificationCode.Text;
+            if (!Public.isNumberic(register.code))
             {
                 Public.Tipsshow(language.ErrorVerificationCode);
                 return;
@@ -221,7 +227,7 @@ namespace Administration.Forms
                 if (Public.IsPhoneNumber(txtPhoneNumber.Text))
                 {
                     string url = Public.urlRegister;
-                    WebClient client = new WebClient();
+                    using WebClient client = new WebClient();
                     register.signature = Public.SHA("YOUR_SIGN_KEY");
                     register.timestamp = Public.GettimeStamp(DateTime.Now);
                     NameValueCollection nameValue = new NameValueCollection();
@@ -237,10 +243,15 @@ namespace Administration.Forms
                         Public.Tipsshow(language.SuccessrRegister);
                         Close();
                     }
+                    else
+                    {
+                        Public.Tipsshow(returnJson.Reason);
+                    }
                 }
             }
             catch
             {
+                Public.Tipsshow(language.RegisteFail);
             }
         }
         #endregion
@@ -261,7 +272,7 @@ namespace Administration.Forms
         }
         private void txtUserName_Click(object sender, EventArgs e)
         {
-            if (!Public.isNumberic(txtUserName.Text))
+            if (txtUserName.Text == "请输入用户名")
             {
                 txtUserName.Text = "";
                 txtUserName.ForeColor = fontColor;
@@ -269,7 +280,7 @@ namespace Administration.Forms
         }
         private void txtDuplicatepassword_Click(object sender, EventArgs e)
         {
-            if (!Public.isNumberic(txtDuplicatepassword.Text))
+            if (txtDuplicatepassword.Text == "请确认密码")
             {
                 txtDuplicatepassword.Text = "";
                 txtDuplicatepassword.ForeColor = fontColor;
@@ -285,7 +296,7 @@ namespace Administration.Forms
         }
         private void txtAddress_Click(object sender, EventArgs e)
         {
-            if (!Public.isNumberic(txtAddress.Text))
+            if (txtAddress.Text == "请输入详细地址")
             {
                 txtAddress.Text = "";
                 txtAddress.ForeColor = fontColor;
@@ -312,10 +323,10 @@ namespace Administration.Forms
             register.province = cmbAddressProvince.SelectedItem.ToString();
             register.regionCode = cmbAddressProvince.Text;
             string url = Public.urlRegister;
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             getRegion.signature = Public.SHA("YOUR_SIGN_KEY");
             getRegion.timestamp = Public.GettimeStamp(DateTime.Now);
-            getRegion.parent_id = (cmbAddressProvince.SelectedIndex+1).ToString();
+            getRegion.parent_id = provinces[cmbAddressProvince.SelectedIndex].id.ToString();
             NameValueCollection nameValue = new NameValueCollection();
             foreach (FieldInfo info in getRegion.GetType().GetFields())
             {
@@ -326,6 +337,7 @@ namespace Administration.Forms
             Json.GetProvince returnJson = JsonConvert.DeserializeObject<Json.GetProvince>(returnValue);
             if (returnJson.Success=="True")
             {
+                cities = returnJson.data;
                 cmbAddresscity.Items.Clear();
                 cmbAddresscity.Text = "";
                 for (int i = 0; i < returnJson.data.Count; i++)
@@ -336,7 +348,7 @@ namespace Administration.Forms
         }
         private void cmbAddresscity_TextChanged(object sender, EventArgs e)
         {
-            register.city = (cmbAddresscity.SelectedIndex + 1).ToString();
+            register.city = cmbAddresscity.SelectedIndex < 0 ? "0" : cities[cmbAddresscity.SelectedIndex].id.ToString();
         }
 
         private void txtAddress_TextChanged(object sender, EventArgs e)
@@ -358,7 +370,7 @@ namespace Administration.Forms
                     try
                     {
                         string url = Public.urlRegister;
-                        WebClient client = new WebClient();
+                        using WebClient client = new WebClient();
                         verificationCode.signature = Public.SHA("YOUR_SIGN_KEY");
                         verificationCode.timestamp = Public.GettimeStamp(DateTime.Now);
                         NameValueCollection nameValue = new NameValueCollection();
@@ -371,13 +383,14 @@ namespace Administration.Forms
                         Json.RegistrationReturn returnJson = JsonConvert.DeserializeObject<Json.RegistrationReturn>(returnValue);
                         if (returnJson.Success.ToLower() == "true")
                         {
-                            register.code = returnJson.data.code;
-                            Public.Tipsshow("验证码为：" + register.code);
-                            Thread thread = new Thread(timer);
+                            Thread thread = new Thread(timer) { IsBackground = true };
                             thread.Start(5);
                         }
                     }
-                    catch { }
+                    catch
+                    {
+                        Public.Tipsshow(language.GetVerificationCodeFail);
+                    }
                 }
                 
             }
@@ -391,30 +404,36 @@ namespace Administration.Forms
         /// </summary>
         private void timer(object time)
         {
-            int WaitTime = (int)time;
-            btnGetVerificationCode.Tag = "false";
-            while (WaitTime > 0)
+            //窗口关闭后 Invoke 会抛出异常，倒计时随之结束
+            try
             {
+                int WaitTime = (int)time;
+                btnGetVerificationCode.Tag = "false";
+                while (WaitTime > 0)
+                {
 
-                WaitTime--;
-                if (label2.InvokeRequired)
-                {
-                    Action<string> actionDelegate = (x) => { btnGetVerificationCode.Text = x.ToString(); };
-                    btnGetVerificationCode.Invoke(actionDelegate, WaitTime.ToString());
+                    WaitTime--;
+                    if (label2.InvokeRequired)
+                    {
+                        Action<string> actionDelegate = (x) => { btnGetVerificationCode.Text = x.ToString(); };
+                        btnGetVerificationCode.Invoke(actionDelegate, WaitTime.ToString());
+                    }
+                    else
+                    {
+                        btnGetVerificationCode.Text = WaitTime.ToString();
+                    }
+                    Thread.Sleep(1000);
                 }
-                else
+                Action action = () =>
                 {
-                    btnGetVerificationCode.Text = WaitTime.ToString();
-                }
-                Thread.Sleep(1000);
+                     btnGetVerificationCode.Text = language.SendVerificationCode;
+                     btnGetVerificationCode.Tag = "true";
+                };
+                this.Invoke(action);
             }
-            Action action = () =>
+            catch
             {
-                 btnGetVerificationCode.Text = language.SendVerificationCode;
-                 btnGetVerificationCode.Tag = "true";
-            };
-            this.Invoke(action);
-           
+            }
         }
         #endregion
 
@@ -430,7 +449,7 @@ namespace Administration.Forms
         #endregion
         private void cmbIndustry_TextChanged(object sender, EventArgs e)
         {
-            register.trade = (cmbIndustry.SelectedIndex + 1).ToString();
+            register.trade = cmbIndustry.SelectedIndex < 0 ? "0" : trades[cmbIndustry.SelectedIndex].id.ToString();
         }
 
         protected override void Dispose(bool disposing)

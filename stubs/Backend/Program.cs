@@ -20,7 +20,7 @@ namespace Backend
 {
     public class User
     {
-        public string UserId, Password;
+        public string UserId, Password, Trade, City;
     }
 
     public class Feedback
@@ -33,9 +33,13 @@ namespace Backend
     public class Server
     {
         public const string ZipPassword = "ZIP_PASSWORD";
-        static readonly string[] Trades = { "制造业", "物流快递", "零售", "医疗", "其他" };
-        static readonly string[] Provinces = { "广东省", "北京市", "浙江省" };
-        static readonly string[][] Cities = { new[] { "广州市", "深圳市", "珠海市" }, new[] { "北京市" }, new[] { "杭州市", "宁波市" } };
+        static readonly Dictionary<int, string> Trades = new Dictionary<int, string> { { 101, "制造业" }, { 102, "物流快递" }, { 103, "零售" }, { 104, "医疗" }, { 199, "其他" } };
+        /// <summary>Regions by their codes: a province's ends in 0000, its cities share its first two digits.</summary>
+        static readonly Dictionary<int, string> Regions = new Dictionary<int, string>
+        {
+            { 440000, "广东省" }, { 110000, "北京市" }, { 330000, "浙江省" },
+            { 440100, "广州市" }, { 440300, "深圳市" }, { 440400, "珠海市" }, { 110100, "北京市" }, { 330100, "杭州市" }, { 330200, "宁波市" }
+        };
 
         public readonly Dictionary<string, User> Users = new Dictionary<string, User>();
         public readonly Dictionary<string, string> Codes = new Dictionary<string, string>();
@@ -164,22 +168,22 @@ namespace Backend
                 case "User/getRegion":
                     int parent = int.Parse(form["parent_id"]);
                     if (parent == 0)
-                        return List(Provinces);
-                    if (parent > Provinces.Length)
+                        return List(Regions.Where(r => r.Key % 10000 == 0));
+                    if (parent % 10000 != 0 || !Regions.ContainsKey(parent))
                         return Refuse("unknown province");
-                    return List(Cities[parent - 1]);
+                    return List(Regions.Where(r => r.Key / 10000 == parent / 10000 && r.Key != parent));
                 case "User/smsValidate":
                     string code = random.Next(1000000).ToString("D6");
                     Codes[phone] = code;
                     Console.WriteLine("SMS to " + phone + ": " + code);
-                    return Success(new { code });
+                    return Success(new { code = "" });
                 case "User/newestRegister":
                     if (!CodeMatches(phone, form["code"]))
                         return Refuse("验证码错误");
                     if (Users.ContainsKey(phone))
                         return Refuse("该手机号已注册");
                     Codes.Remove(phone);
-                    Users[phone] = new User { UserId = (Users.Count + 1000).ToString(), Password = form["password"] };
+                    Users[phone] = new User { UserId = (Users.Count + 1000).ToString(), Password = form["password"], Trade = form["trade"], City = form["city"] };
                     return Success(new { code = "" });
                 case "User/login":
                     if (!Users.ContainsKey(phone))
@@ -217,9 +221,9 @@ namespace Backend
             return phone != null && Codes.ContainsKey(phone) && Codes[phone] == code;
         }
 
-        static object List(string[] names)
+        static object List(IEnumerable<KeyValuePair<int, string>> items)
         {
-            return Success(names.Select((n, i) => new { id = i + 1, name = n }));
+            return Success(items.Select(item => new { id = item.Key, name = item.Value }));
         }
 
         static object Success(object data)

@@ -1,4 +1,7 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
+using Administration.Forms;
 using Administration.helper;
 using Backend;
 using Xunit;
@@ -41,7 +44,40 @@ namespace Administration.Tests
                 FillRegister(window, "13700000001", Ui.Backend.Codes["13700000001"]);
                 Assert.Equal(language.SuccessrRegister, Ui.LastTip());
                 Assert.Equal("secret1", Ui.Backend.Users["13700000001"].Password);
+                Assert.Equal("101", Ui.Backend.Users["13700000001"].Trade);
             });
+        }
+
+        [Fact]
+        public void OlderRegisterWindowLeavesTheCodeToTheServerAndSendsTheServerIds()
+        {
+            Ui.Run(window =>
+            {
+                var form = new FormRegister();
+                form.Show();
+                AskForCode(form, "13700000020");
+                Assert.Null(Ui.LastTip());
+                Ui.Type(form, "txtUserName", "tester");
+                Ui.Type(form, "txtPassword", "abc12345");
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<TextBox>(form, "txtPassword"), new object[] { EventArgs.Empty });
+                Assert.Equal("abc12345", Ui.Find<TextBox>(form, "txtPassword").Text);
+                Ui.Type(form, "txtDuplicatepassword", "abc12345");
+                Ui.Type(form, "txtAddress", "科技路 1 号");
+                Ui.Find<ComboBox>(form, "cmbAddressProvince").SelectedIndex = 1;
+                Ui.Find<ComboBox>(form, "cmbAddresscity").SelectedIndex = 0;
+                Ui.Find<ComboBox>(form, "cmbIndustry").SelectedIndex = 2;
+                Ui.Type(form, "txtVerificationCode", "000000" == Ui.Backend.Codes["13700000020"] ? "111111" : "000000");
+                Ui.Click(form, "btnRegister");
+                Assert.Equal("验证码错误", Ui.LastTip());
+
+                Ui.Type(form, "txtVerificationCode", Ui.Backend.Codes["13700000020"]);
+                Ui.ClickWithoutServer(form, "btnRegister");
+                Assert.Equal(language.RegisteFail, Ui.LastTip());
+                Ui.Click(form, "btnRegister");
+                Assert.Equal(language.SuccessrRegister, Ui.LastTip());
+            });
+            Assert.Equal("110100", Ui.Backend.Users["13700000020"].City);
+            Assert.Equal("103", Ui.Backend.Users["13700000020"].Trade);
         }
 
         [Fact]
@@ -90,6 +126,8 @@ namespace Administration.Tests
                 Ui.Type(window, "txtVerificationCode", Ui.Backend.Codes["13700000005"]);
                 Ui.Type(window, "txtPassword", "newpass1");
                 Ui.Type(window, "txtDuplicatepassword", "newpass1");
+                Ui.ClickWithoutServer(window, "btnSure");
+                Assert.Equal(language.ModificationFailed, Ui.LastTip());
                 Ui.Click(window, "btnSure");
                 Assert.Equal(language.SuccessfulRevision, Ui.LastTip());
                 Login(window, "13700000005", "newpass1");

@@ -3,6 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Administration.Forms.Feedback;
 using Administration.helper;
 using Backend;
 using Xunit;
@@ -84,6 +85,11 @@ namespace Administration.Tests
                 Ui.Click(window, "btnFeedback");
                 Submit(window, "");
                 Assert.Equal(language.Data, Ui.LastTip());
+
+                var form = new FormShowFeedback();
+                form.Show();
+                Assert.False(form.Upload("http://127.0.0.1:18099/api", out string reply));
+                Assert.Equal("", reply);
             });
         }
     }

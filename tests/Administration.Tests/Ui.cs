@@ -85,6 +85,15 @@ namespace Administration.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks while the program's backend address points where nothing listens.</summary>
+        public static void ClickWithoutServer(Control parent, string button)
+        {
+            string address = Public.urlRegister;
+            Public.urlRegister = "http://127.0.0.1:18099/api";
+            Click(parent, button);
+            Public.urlRegister = address;
+        }
+
         public static void Type(Control parent, string box, string text)
         {
             Find<Control>(parent, box).Text = text;

@@ -153,15 +153,19 @@ namespace Administration.Forms.Feedback
             Button btn = (Button)sender;
             // The designer sets Tag "1" to "3" on the close buttons, matching pictureBox1 to
             // pictureBox3.
+            // The removed image is disposed, which releases its file.
             switch (btn.Tag as string)
             {
                 case "1":
+                    pictureBox1.Image.Dispose();
                     pictureBox1.Image = null;
                     break;
                 case "2":
+                    pictureBox2.Image.Dispose();
                     pictureBox2.Image = null;
                     break;
                 case "3":
+                    pictureBox3.Image.Dispose();
                     pictureBox3.Image = null;
                     break;
             }
@@ -300,13 +304,14 @@ namespace Administration.Forms.Feedback
             }
             catch
             {
+                Public.Tipsshow(language.SubmissionFailure);
             }
         }
 
         //上传
         public bool Upload(string requestUrl, out string responseText)
         {
-            WebClient request = new WebClient();
+            using WebClient request = new WebClient();
             request.Headers.Add("Content-Type", "multipart/form-data; boundary=" + boundary);
             byte[] responseTextByte;
             byte[] postStreamBytes = MergeContent();
@@ -319,10 +324,11 @@ namespace Administration.Forms.Feedback
             catch (WebException webex)
             {
                 // On an HTTP error the server's error body is still read into responseText, and
-                // false is returned.
-                Stream responseStream = webex.Response.GetResponseStream();
-                responseTextByte = new byte[webex.Response.ContentLength];
-                responseStream.Read(responseTextByte, 0, responseTextByte.Length);
+                // false is returned. Without a response (no connection, time-out) it is empty.
+                Stream responseStream = webex.Response?.GetResponseStream() ?? Stream.Null;
+                MemoryStream body = new MemoryStream();
+                responseStream.CopyTo(body);
+                responseTextByte = body.ToArray();
             }
             responseText = Encoding.UTF8.GetString(responseTextByte);
             return false;

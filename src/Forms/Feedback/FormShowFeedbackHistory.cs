@@ -43,7 +43,7 @@ namespace Administration.Forms.Feedback
         }
         private void GetFeedbackRecord()
         {
-            // Any login, network or JSON failure ends here silently, and the form shows only its
+            // A network or JSON failure shows ServerConnectionFailed, and the form shows only its
             // designer content.
             try
             {
@@ -83,7 +83,7 @@ namespace Administration.Forms.Feedback
                     parameters.Add(property.Name, property.GetValue(feedbackRecord).ToString());
                 }
 
-                WebClient rest = new WebClient();
+                using WebClient rest = new WebClient();
                 byte[] responseByte = rest.UploadValues(url, "POST", parameters);
                 string result = Encoding.UTF8.GetString(responseByte);
 
@@ -104,6 +104,7 @@ namespace Administration.Forms.Feedback
             }
             catch
             {
+                Public.Tipsshow(language.ServerConnectionFailed);
             }
         }
         /// <summary>
