@@ -389,20 +389,20 @@ namespace Administration.Forms
             // When the box is emptied, the re-raised event stores the placeholder text itself in
             // register.code.
             register.code = txtVerificationCode.Text;
-            TextChanged(txtVerificationCode, 5, language.IdentifyingCode);
+            PlaceholderTextChanged(txtVerificationCode, 5, language.IdentifyingCode);
         }
 
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             register.password = txtPassword.Text;
-            TextChanged1(txtPassword, 2, language.Password);
+            PasswordPlaceholderTextChanged(txtPassword, 2, language.Password);
         }
 
 
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
         {
             verificationCode.phone = register.phone = txtPhoneNumber.Text;
-            TextChanged(txtPhoneNumber, 3, language.CellPhoneNumber);
+            PlaceholderTextChanged(txtPhoneNumber, 3, language.CellPhoneNumber);
         }
 
         private void txtDuplicatepassword_TextChanged(object sender, EventArgs e)
@@ -410,13 +410,13 @@ namespace Administration.Forms
             // register.password holds whichever password box changed last. The register check also
             // compares the two boxes' text.
             register.password = txtDuplicatepassword.Text;
-            TextChanged1(txtDuplicatepassword, 4, language.ConfirmPassword);
+            PasswordPlaceholderTextChanged(txtDuplicatepassword, 4, language.ConfirmPassword);
         }
 
         private void txtindustry_TextChanged(object sender, EventArgs e)
         {
             register.customTrade = txtindustry.Text;
-            TextChanged(txtindustry, 5, language.ImportIndustry);
+            PlaceholderTextChanged(txtindustry, 5, language.ImportIndustry);
         }
 
         #endregion
@@ -429,7 +429,7 @@ namespace Administration.Forms
         /// four characters, and the text becomes "1". Setting Text here raises TextChanged again.
         /// The second pass sees either the placeholder or plain input and changes nothing.
         /// </summary>
-        private void TextChanged(TextBox TB, int Length, string text)
+        private void PlaceholderTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
@@ -449,10 +449,10 @@ namespace Administration.Forms
 
 
         /// <summary>
-        /// Same as TextChanged, but the placeholder is shown unmasked (PasswordChar 0), and input
-        /// is masked with '*'.
+        /// Same as PlaceholderTextChanged, but the placeholder is shown unmasked (PasswordChar 0),
+        /// and input is masked with '*'.
         /// </summary>
-        private void TextChanged1(TextBox TB, int Length, string text)
+        private void PasswordPlaceholderTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {

@@ -276,27 +276,27 @@ namespace Administration.Forms
         private void txtPassword_TextChanged(object sender, EventArgs e)
         {
             resetPassword.newPwd = txtPassword.Text;
-            TextChanged1(txtPassword, 2, language.Password);
+            PasswordPlaceholderTextChanged(txtPassword, 2, language.Password);
         }
 
         private void txtDuplicatepassword_TextChanged(object sender, EventArgs e)
         {
             // Both password boxes write newPwd, so it holds whichever box changed last.
             resetPassword.newPwd = txtDuplicatepassword.Text;
-            TextChanged1(txtDuplicatepassword, 4, language.ConfirmPassword);
+            PasswordPlaceholderTextChanged(txtDuplicatepassword, 4, language.ConfirmPassword);
         }
 
         private void txtVerificationCode_TextChanged(object sender, EventArgs e)
         {
             resetPassword.code = txtVerificationCode.Text;
-            TextChanged(txtVerificationCode, 5, language.IdentifyingCode);
+            PlaceholderTextChanged(txtVerificationCode, 5, language.IdentifyingCode);
         }
 
         private void txtPhoneNumber_TextChanged(object sender, EventArgs e)
         {
             // One phone number feeds both requests.
             verificationCode.phone = resetPassword.phone = txtPhoneNumber.Text;
-            TextChanged(txtPhoneNumber, 3, language.CellPhoneNumber);
+            PlaceholderTextChanged(txtPhoneNumber, 3, language.CellPhoneNumber);
         }
 
         /// <summary>
@@ -307,7 +307,7 @@ namespace Administration.Forms
         /// Setting Text here raises TextChanged again, so the bound request field holds the
         /// placeholder whenever the box is emptied.
         /// </summary>
-        private void TextChanged(TextBox TB, int Length, String text)
+        private void PlaceholderTextChanged(TextBox TB, int Length, String text)
         {
             if (TB.Text.Length < 1)
             {
@@ -326,10 +326,10 @@ namespace Administration.Forms
             }
         }
         /// <summary>
-        /// Like TextChanged, but it also shows the placeholder unmasked (PasswordChar 0) and masks
-        /// typed text with '*'.
+        /// Like PlaceholderTextChanged, but it also shows the placeholder unmasked (PasswordChar 0)
+        /// and masks typed text with '*'.
         /// </summary>
-        private void TextChanged1(TextBox TB, int Length, string text)
+        private void PasswordPlaceholderTextChanged(TextBox TB, int Length, string text)
         {
             if (TB.Text.Length < 1)
             {
