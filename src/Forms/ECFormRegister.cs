@@ -154,11 +154,11 @@ namespace Administration.Forms
                 parameters.Add(info.Name, info.GetValue(industry).ToString());
             var result = client.UploadValues(url, "POST", parameters);
             var modelResult = Encoding.UTF8.GetString(result);
-            var loginTypeTwo = JsonConvert.DeserializeObject<Json.GetProvince>(modelResult);
-            trades = loginTypeTwo.data;
-            if (loginTypeTwo.Success.ToLower() == "true")
-                for (var i = 0; i < loginTypeTwo.data.Count; i++)
-                    cmbIndustry.Items.AddRange(new object[] { loginTypeTwo.data[i].name });
+            var reply = JsonConvert.DeserializeObject<Json.GetProvince>(modelResult);
+            trades = reply.data;
+            if (reply.Success.ToLower() == "true")
+                for (var i = 0; i < reply.data.Count; i++)
+                    cmbIndustry.Items.AddRange(new object[] { reply.data[i].name });
         }
 
         private void CloseWindow_Click(object sender, EventArgs e)
@@ -224,17 +224,17 @@ namespace Administration.Forms
                             parameters.Add(info.Name, info.GetValue(register).ToString());
                         var result = client.UploadValues(url, "POST", parameters);
                         var modelResult = Encoding.UTF8.GetString(result);
-                        var loginTypeTwo = JsonConvert.DeserializeObject<Json.RegistrationReturn>(modelResult);
+                        var reply = JsonConvert.DeserializeObject<Json.RegistrationReturn>(modelResult);
                         // Only the exact string "True" counts as success here. The other requests
                         // compare case-insensitively.
-                        if (loginTypeTwo.Success == "True")
+                        if (reply.Success == "True")
                         {
                             Tipsshow(language.SuccessrRegister);
                             Close();
                         }
                         else
                         {
-                            Tipsshow(loginTypeTwo.Reason);
+                            Tipsshow(reply.Reason);
                         }
 
                         #endregion
@@ -293,10 +293,10 @@ namespace Administration.Forms
                             parameters.Add(info.Name, info.GetValue(verificationCode).ToString());
                         var result = client.UploadValues(url, "POST", parameters);
                         var modelResult = Encoding.UTF8.GetString(result);
-                        var loginTypeTwo = JsonConvert.DeserializeObject<Json.RegistrationReturn>(modelResult);
-                        if (loginTypeTwo.Success.ToLower() == "true") { }
+                        var reply = JsonConvert.DeserializeObject<Json.RegistrationReturn>(modelResult);
+                        if (reply.Success.ToLower() == "true") { }
                         else
-                            Tipsshow(loginTypeTwo.Reason);
+                            Tipsshow(reply.Reason);
                     }
                     catch
                     {
@@ -346,7 +346,7 @@ namespace Administration.Forms
             }
         }
 
-        private void cmbAddressProvince_KeyPress(object sender, KeyPressEventArgs e)
+        private void cmbIndustry_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Typing is blocked, so the combo text changes only through selection.
             e.Handled = true;
@@ -574,7 +574,7 @@ namespace Administration.Forms
             cmbIndustry.TabIndex = 19;
             cmbIndustry.Text = "行业";
             cmbIndustry.TextChanged += cmbIndustry_TextChanged;
-            cmbIndustry.KeyPress += cmbAddressProvince_KeyPress;
+            cmbIndustry.KeyPress += cmbIndustry_KeyPress;
             // panel15
             panel15.BackgroundImage = Resources.home_login_phone;
             panel15.BackgroundImageLayout = ImageLayout.Center;

@@ -91,7 +91,7 @@ namespace Administration.Forms
             }
         }
 
-        private void btnRegister_Click(object sender, EventArgs e)
+        private void btnSure_Click(object sender, EventArgs e)
         {
             try
             {
@@ -112,7 +112,7 @@ namespace Administration.Forms
 
                     if (Public.IsPhoneNumber(txtPhoneNumber.Text))
                     {
-                        string url = Administration.helper.Public.urlRegister;//注册url
+                        string url = Public.urlRegister;//注册url
                         // The timestamp must be set before the fields are read for signing, or the
                         // signature covers the previous value.
                         resetPassword.timestamp = Public.GettimeStamp(DateTime.Now);//获取时间戳
@@ -124,7 +124,7 @@ namespace Administration.Forms
                         {
                             if (item.Name == "signature")
                             {
-                                dic.Add("appKey", Administration.helper.Struct.appKey);
+                                dic.Add("appKey", Struct.appKey);
                             }
                             else
                             {
@@ -189,14 +189,14 @@ namespace Administration.Forms
                         // running once the windows close.
                         Thread thread = new Thread(new ParameterizedThreadStart(timer)) { IsBackground = true };//设置60秒冷却时间
                         thread.Start(60);
-                        string url = Administration.helper.Public.urlRegister;//注册url
+                        string url = Public.urlRegister;//注册url
                         verificationCode.timestamp = Public.GettimeStamp(DateTime.Now);//获取时间戳
                         IDictionary<string, string> dic = new SortedDictionary<string, string>();
                         foreach (var item in verificationCode.GetType().GetFields())//签名
                         {
                             if (item.Name == "signature")
                             {
-                                dic.Add("appKey", Administration.helper.Struct.appKey);
+                                dic.Add("appKey", Struct.appKey);
                             }
                             else
                             {
@@ -205,7 +205,7 @@ namespace Administration.Forms
 
                         }
 
-                        verificationCode.signature = Administration.helper.Public.SHA(Administration.helper.Public.GetSignContent(dic));
+                        verificationCode.signature = Public.SHA(Public.GetSignContent(dic));
                         NameValueCollection postValues = new NameValueCollection();
                         foreach (var item1 in verificationCode.GetType().GetFields())//json转为post格式
                         {
@@ -370,7 +370,7 @@ namespace Administration.Forms
                     {
                         Action<string> action = (x) =>
                         {
-                            this.btnGetVerificationCode.Text = x.ToString() + "秒后重试";
+                            this.btnGetVerificationCode.Text = x + "秒后重试";
                         };
                         btnGetVerificationCode.Invoke(action, i.ToString());
                     }
@@ -438,7 +438,7 @@ namespace Administration.Forms
             this.btnSure.TabIndex = 10;
             this.btnSure.Text = "确定";
             this.btnSure.UseVisualStyleBackColor = false;
-            this.btnSure.Click += new System.EventHandler(this.btnRegister_Click);
+            this.btnSure.Click += new System.EventHandler(this.btnSure_Click);
             // 
             // txtPhoneNumber
             // 

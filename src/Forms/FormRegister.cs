@@ -415,7 +415,7 @@ namespace Administration.Forms
                     WaitTime--;
                     if (label2.InvokeRequired)
                     {
-                        Action<string> actionDelegate = (x) => { btnGetVerificationCode.Text = x.ToString(); };
+                        Action<string> actionDelegate = (x) => { btnGetVerificationCode.Text = x; };
                         btnGetVerificationCode.Invoke(actionDelegate, WaitTime.ToString());
                     }
                     else

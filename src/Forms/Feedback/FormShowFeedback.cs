@@ -290,7 +290,7 @@ namespace Administration.Forms.Feedback
                 string result;
                 Upload(url, out result);
 
-                var returnCode = JsonConvert.DeserializeObject<Administration.helper.Json.RegistrationReturn>(result);
+                var returnCode = JsonConvert.DeserializeObject<Json.RegistrationReturn>(result);
                 // Success is compared as the string "True", not parsed as a boolean.
                 if (returnCode.Success == "True")
                 {

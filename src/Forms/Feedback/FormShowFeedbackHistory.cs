@@ -87,7 +87,7 @@ namespace Administration.Forms.Feedback
                 byte[] responseByte = rest.UploadValues(url, "POST", parameters);
                 string result = Encoding.UTF8.GetString(responseByte);
 
-                var returnCode = JsonConvert.DeserializeObject<Administration.helper.Json.GetFeedbackRecord>(result);
+                var returnCode = JsonConvert.DeserializeObject<Json.GetFeedbackRecord>(result);
                 if (returnCode.Success == "True")
                 {
                     flowLayoutPanel.Controls.Clear();
@@ -110,11 +110,11 @@ namespace Administration.Forms.Feedback
         /// <summary>
         /// Setting Parent adds the label to that panel's controls.
         /// </summary>
-        private void GenerateLabel(Panel Parent, Point po, string text)
+        private void GenerateLabel(Panel parent, Point location, string text)
         {
-          Label  label = new Label();
-            label.Parent = Parent;
-            label.Location = po;
+            Label label = new Label();
+            label.Parent = parent;
+            label.Location = location;
             label.Text = text;
             label.AutoSize = true;
         }
