@@ -162,15 +162,15 @@ namespace Administration.helper
         /// Writes the given bytes, then reads up to 7 reply bytes. The whole 20-byte buffer is
         /// decoded with the system ANSI code page, so unfilled bytes come back as '\0' characters.
         /// </summary>
-        public string send(byte[] cmd_width)
+        public string send(byte[] cmd)
         {
             int writed_count = 0;
-            byte[] read7 = new byte[20];
+            byte[] reply = new byte[20];
 
-            hprt_io_write(port, cmd_width, 0, cmd_width.Length, ref writed_count);
+            hprt_io_write(port, cmd, 0, cmd.Length, ref writed_count);
 
-            hprt_io_read(port, read7, 0, 7, ref writed_count);
-            return System.Text.Encoding.Default.GetString(read7);
+            hprt_io_read(port, reply, 0, 7, ref writed_count);
+            return System.Text.Encoding.Default.GetString(reply);
 
         }
     }

@@ -30,7 +30,7 @@ namespace Administration.helper
             //清空文件再下载
             if (Directory.Exists(dir))
             {
-                DelectDir(dir);
+                DeleteDir(dir);
 
             }
             FileStream fs = null;
@@ -48,14 +48,14 @@ namespace Administration.helper
 
                 byte[] bArr = new byte[1024];
                 //读取网络端的文件
-                int size = stream.Read(bArr, 0, (int)bArr.Length);
+                int size = stream.Read(bArr, 0, bArr.Length);
                 //写入本地的文件
                 while (size > 0)
                 {
                     //开始写文件
                     fs.Write(bArr, 0, size);
 
-                    size = stream.Read(bArr, 0, (int)bArr.Length);
+                    size = stream.Read(bArr, 0, bArr.Length);
 
 
                 }
@@ -73,16 +73,14 @@ namespace Administration.helper
                 string[] file = Directory.GetFiles(dir, "*.exe");
                 ProcessStartInfo exe = new ProcessStartInfo(file[0], "/c \"" + path + "\" /S") { WindowStyle = ProcessWindowStyle.Hidden };//将隐藏窗口 WindowStyle = ProcessWindowStyle.Minimized 将窗口最小化。
 
-                Process p3 = System.Diagnostics.Process.Start(exe); //调用这个专用的方法来隐藏控制台窗口。
+                Process.Start(exe); //调用这个专用的方法来隐藏控制台窗口。
 
                 return true;
             }
             catch (Exception)
             {
-                if (fs == null) { }
-                else fs.Close();
-                if (stream == null) { }
-                else stream.Close();
+                fs?.Close();
+                stream?.Close();
 
 
                 return false;
@@ -140,13 +138,13 @@ namespace Administration.helper
                     //读取网络端的文件
                     if (stream != null)
                     {
-                        int size = stream.Read(bArr, 0, (int) bArr.Length);
+                        int size = stream.Read(bArr, 0, bArr.Length);
                         //写入本地的文件
                         while (size > 0)
                         {
                             //开始写文件
                             fs.Write(bArr, 0, size);
-                            size = stream.Read(bArr, 0, (int) bArr.Length);
+                            size = stream.Read(bArr, 0, bArr.Length);
                         }
                     }
                     //关闭操作的文件流
@@ -175,8 +173,7 @@ namespace Administration.helper
             if (!File.Exists(path)) return null;
             FileStream fs = System.IO.File.OpenRead(path); //OpenRead  
 
-            int filelength = 0;
-            filelength = (int)fs.Length; //获得文件长度  
+            int filelength = (int)fs.Length; //获得文件长度  
 
             Byte[] image = new Byte[filelength]; //建立一个字节数组  
 
@@ -184,15 +181,15 @@ namespace Administration.helper
             fs.Close();
 
             System.Drawing.Image result = System.Drawing.Image.FromStream(new MemoryStream(image));
-            Bitmap bit2 = new Bitmap(result); //新建位图图片类  
+            Bitmap bitmap = new Bitmap(result); //新建位图图片类  
             result.Dispose();
-            return bit2;
+            return bitmap;
 
         }
         #endregion
 
         #region 删除文件夹及其内容
-        static void DelectDir(string srcPath)
+        static void DeleteDir(string srcPath)
         {
             try
             {

@@ -36,19 +36,19 @@ namespace Administration.helper
             // empty when PrinterList is empty.
             List<string> printlist = new List<string>();
 
-            List<string> jilist = Global.PrinterList;
+            List<string> models = Global.PrinterList;
 
-            foreach (var item1 in PrinterSettings.InstalledPrinters)
+            foreach (var printer in PrinterSettings.InstalledPrinters)
             {
-                if (printlist.Contains(item1.ToString()))
+                if (printlist.Contains(printer.ToString()))
                 {
                     continue;
                 }
-                foreach (var item2 in jilist)
+                foreach (var model in models)
                 {
-                    if (item1.ToString().Contains(item2))
+                    if (printer.ToString().Contains(model))
                     {
-                        printlist.Add(item1.ToString());
+                        printlist.Add(printer.ToString());
                         break;
                     }
                 }

@@ -38,7 +38,6 @@ namespace Administration.helper
         /// <returns></returns>
         public static string GetProductCode(string displayName)
         {
-            string guid = "";
             string uninstallString = string.Empty;
 
             const string REGISTRY_KEY64 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
@@ -61,10 +60,9 @@ namespace Administration.helper
                             {
                                 // Entries lacking DisplayName or UninstallString throw on
                                 // ToString and are skipped by the catch.
-                                string displayNmae1 =subkey.GetValue("DisplayName").ToString();
-                                guid += displayNmae1;
+                                string entryName = subkey.GetValue("DisplayName").ToString();
                                 // Case-sensitive substring match; the first matching subkey wins.
-                                if (displayNmae1.Contains(displayName))
+                                if (entryName.Contains(displayName))
                                 {
                                     //获取该子键对应的应用卸载命令
                                     String uninstall = subkey.GetValue("UninstallString").ToString();

@@ -16,8 +16,8 @@ namespace Administration.helper
         {
             try
             {
-                string Version = GetVersion(Directory.GetCurrentDirectory() + @"\Administration.exe");
-                if (Version != version)
+                string currentVersion = GetVersion(Directory.GetCurrentDirectory() + @"\Administration.exe");
+                if (currentVersion != version)
                 {
                     return true;
                 }
@@ -31,11 +31,8 @@ namespace Administration.helper
 
         private static string GetVersion(string path)
         {
-            string versionStr = string.Empty;
             // FileVersion is null when the file has no version resource.
-            FileVersionInfo info = FileVersionInfo.GetVersionInfo(path);
-            versionStr = info.FileVersion;
-            return versionStr;
+            return FileVersionInfo.GetVersionInfo(path).FileVersion;
         }
         /// <summary> 
         /// 以只读方式打开文件并读取其内容   
@@ -46,60 +43,60 @@ namespace Administration.helper
         {
 
             //创建文件流：以指定的路径打开一个文件  
-            FileStream fileMode = File.Open(path, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+            FileStream stream = File.Open(path, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             List<string> list = new List<string>();
             //创建流读取器  
-            using (StreamReader reader = new StreamReader(fileMode))
+            using (StreamReader reader = new StreamReader(stream))
             {
                 while (!reader.EndOfStream)
                 {
                     list.Add(reader.ReadLine());
                 }
             }
-            fileMode.Close();
+            stream.Close();
             return list.Count > 0 ? list[0] : null;
         }
 
         /// <summary>
         /// 文件移动
         /// </summary>
-        public static void MoveFile(string TestPath, string directoryPath)
+        public static void MoveFile(string sourcePath, string directoryPath)
         {
             try
             {
                 // Only top-level files of these five extensions are copied. A missing source
                 // folder returns silently; other exceptions propagate.
-                string[] list1 = Directory.GetFiles(TestPath, "*.png");
-                string[] list2 = Directory.GetFiles(TestPath, "*.dll");
-                string[] list3 = Directory.GetFiles(TestPath, "*.pdb");
-                string[] list4 = Directory.GetFiles(TestPath, "*.exe");
-                string[] list5 = Directory.GetFiles(TestPath, "*.config");
-                Copy(list1, TestPath, directoryPath);
-                Copy(list2, TestPath, directoryPath);
-                Copy(list3, TestPath, directoryPath);
-                Copy(list4, TestPath, directoryPath);
-                Copy(list5, TestPath, directoryPath);
+                string[] pngFiles = Directory.GetFiles(sourcePath, "*.png");
+                string[] dllFiles = Directory.GetFiles(sourcePath, "*.dll");
+                string[] pdbFiles = Directory.GetFiles(sourcePath, "*.pdb");
+                string[] exeFiles = Directory.GetFiles(sourcePath, "*.exe");
+                string[] configFiles = Directory.GetFiles(sourcePath, "*.config");
+                Copy(pngFiles, sourcePath, directoryPath);
+                Copy(dllFiles, sourcePath, directoryPath);
+                Copy(pdbFiles, sourcePath, directoryPath);
+                Copy(exeFiles, sourcePath, directoryPath);
+                Copy(configFiles, sourcePath, directoryPath);
             }
             catch (DirectoryNotFoundException)
             {
             }
         }
 
-        public static void Copy(string[] list, string TestPath, string directoryPath)
+        public static void Copy(string[] list, string sourcePath, string directoryPath)
         {
             foreach (string f in list)
             {
-                string newpath = f.Substring(TestPath.Length + 1);
+                string fileName = f.Substring(sourcePath.Length + 1);
                 try
                 {
                     // The existing target is deleted first because File.Copy without overwrite
                     // throws if the target exists. An IOException, such as a file in use, skips
                     // only that file.
-                    if (File.Exists(Path.Combine(directoryPath, newpath)))
+                    if (File.Exists(Path.Combine(directoryPath, fileName)))
                     {
-                        File.Delete(Path.Combine(directoryPath, newpath));
+                        File.Delete(Path.Combine(directoryPath, fileName));
                     }
-                    File.Copy(Path.Combine(TestPath, newpath), Path.Combine(directoryPath, newpath));
+                    File.Copy(Path.Combine(sourcePath, fileName), Path.Combine(directoryPath, fileName));
 
                 }
                 catch (IOException)
