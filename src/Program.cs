@@ -28,7 +28,7 @@ namespace Administration
             else
             {
 
-                MainWindow MainForm = new MainWindow();
+                MainWindow mainForm = new MainWindow();
                 //获取当前运行账户的WindowsIdentity对象
                 System.Security.Principal.WindowsIdentity current = System.Security.Principal.WindowsIdentity.GetCurrent();
 
@@ -40,7 +40,7 @@ namespace Administration
 
                 if (windowsPrincipal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator))
                 {
-                    System.Windows.Forms.Application.Run(MainForm);
+                    System.Windows.Forms.Application.Run(mainForm);
                 }
                 else //如果没有管理权
                 {
@@ -74,10 +74,7 @@ namespace Administration
                 SimpleLog.Log(ex, true, 0);
                 string strError = string.Format("{0}\r\n操作发生错误！", ex.Message);
 
-                if (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(strError))
-                {
-
-                }
+                MessageBox.Show(strError);
             }
             catch
             {
@@ -88,17 +85,11 @@ namespace Administration
         {
             try
             {
-                System.Diagnostics.StackTrace trace = new System.Diagnostics.StackTrace();
-
-                System.Reflection.MethodBase method = trace.GetFrame(1).GetMethod();
                 if (e.Exception.Message.Contains("InvalidArgument"))
                     return;
                 SimpleLog.Log(e.Exception, true, 0);
                 string strError = string.Format("{0}\r\n操作发生错误", e.Exception.Message);
-                if (DialogResult.OK == System.Windows.Forms.MessageBox.Show(strError, "程序出错", MessageBoxButtons.OKCancel))
-                {
-
-                }
+                System.Windows.Forms.MessageBox.Show(strError, "程序出错", MessageBoxButtons.OKCancel);
             }
             catch
             {

@@ -64,7 +64,7 @@ namespace Administration.helper
         public static string industry="请选择行业";
         public static string ModificationFailed="修改失败";
         public static string Uninstallint="卸载中...";
-        public static string Data="反馈内容不能为空";
+        public static string FeedbackContentRequired="反馈内容不能为空";
 
 
         /// <summary>

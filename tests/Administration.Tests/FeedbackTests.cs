@@ -84,7 +84,7 @@ namespace Administration.Tests
                 LogIn(window, "13700000012", "912");
                 Ui.Click(window, "btnFeedback");
                 Submit(window, "");
-                Assert.Equal(language.Data, Ui.LastTip());
+                Assert.Equal(language.FeedbackContentRequired, Ui.LastTip());
 
                 var form = new FormShowFeedback();
                 form.Show();

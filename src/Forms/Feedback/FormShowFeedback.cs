@@ -210,7 +210,7 @@ namespace Administration.Forms.Feedback
             // the initial empty string and stops here.
             if (submitFeedback.feedbackContent.Length < 1)
             {
-                Public.Tipsshow(language.Data);
+                Public.Tipsshow(language.FeedbackContentRequired);
                 return;
             }
 
