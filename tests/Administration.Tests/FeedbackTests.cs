@@ -88,7 +88,7 @@ namespace Administration.Tests
 
                 var form = new FormShowFeedback();
                 form.Show();
-                Assert.False(form.Upload("http://127.0.0.1:18099/api", out string reply));
+                Assert.False(form.Upload(Ui.NoServer, out string reply));
                 Assert.Equal("", reply);
             });
         }

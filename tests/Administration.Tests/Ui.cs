@@ -85,11 +85,14 @@ namespace Administration.Tests
             Application.DoEvents();
         }
 
+        /// <summary>A backend address where nothing listens.</summary>
+        public const string NoServer = "http://127.0.0.1:18099/api";
+
         /// <summary>Clicks while the program's backend address points where nothing listens.</summary>
         public static void ClickWithoutServer(Control parent, string button)
         {
             string address = Public.urlRegister;
-            Public.urlRegister = "http://127.0.0.1:18099/api";
+            Public.urlRegister = NoServer;
             Click(parent, button);
             Public.urlRegister = address;
         }
